@@ -148,7 +148,7 @@ namespace ClickStamper
 
         public override void Refresh()
         {
-            mf = new Metafile(new MemoryStream(), new Control().CreateGraphics().GetHdc(), new Rectangle(0, 0, Size.Width, Size.Height), MetafileFrameUnit.Pixel);
+            mf = CreateMetafile();
 
             using (Graphics g = Graphics.FromImage(mf))
             {

@@ -68,11 +68,7 @@ namespace ClickStamper
 
         public override void Refresh()
         {
-            mf = new Metafile(
-                new MemoryStream(),
-                new Control().CreateGraphics().GetHdc(),
-                new Rectangle(0, 0, size.Width, size.Height),
-                MetafileFrameUnit.Pixel);
+            mf = CreateMetafile();
 
             using (Graphics g = Graphics.FromImage(mf))
             {
@@ -97,7 +93,7 @@ namespace ClickStamper
                 {
                     switch (frameType)
                     {
-                        case FrameType.Ellipse:
+                        case FrameType.Circle:
                             g.DrawEllipse(pen1, frameWidth / 2, frameWidth / 2, wMax, hMax);
                             break;
 
@@ -129,7 +125,7 @@ namespace ClickStamper
 
                 switch (frameType)
                 {
-                    case FrameType.Ellipse:
+                    case FrameType.Circle:
                         xMax = (float)(wMax * (Math.Sqrt(2) / 2));
                         yMax = (float)(hMax * (Math.Sqrt(2) / 2));
                         break;
@@ -146,7 +142,7 @@ namespace ClickStamper
                 {
                     switch (frameType)
                     {
-                        case FrameType.Ellipse:
+                        case FrameType.Circle:
                             for (int i = 1; i < count; i++)
                             {
                                 dy[i] = (h / 2) + (yMax * (((float)i / (float)count) - 0.5F));
@@ -183,7 +179,7 @@ namespace ClickStamper
                 {
                     switch (frameType)
                     {
-                        case FrameType.Ellipse:
+                        case FrameType.Circle:
                             for (int i = 1; i < count; i++)
                             {
                                 dx[i] = (w / 2) + (xMax * ((float)-i / count + 0.5F));
@@ -275,7 +271,7 @@ namespace ClickStamper
                 {
                     if (textLine[i] != "")
                     {
-                        if (frameType == FrameType.Ellipse)
+                        if (frameType == FrameType.Circle)
                         {
                             if (orientation == Orientation.Horizontal)
                             {

@@ -1354,10 +1354,15 @@ namespace ClickStamper
 
                 if (ext == ".emf")
                 {
-                    using (Metafile mf = new Metafile(dialog.FileName, this.CreateGraphics().GetHdc(), EmfType.EmfPlusOnly))
-                    using (Graphics g = Graphics.FromImage(mf))
+                    using (Graphics reference = this.CreateGraphics())
                     {
-                        g.DrawImage(this.stamp.GetMetafile(), 0, 0);
+                        IntPtr hdc = reference.GetHdc();
+                        using (Metafile mf = new Metafile(dialog.FileName, hdc, EmfType.EmfPlusOnly))
+                        using (Graphics g = Graphics.FromImage(mf))
+                        {
+                            g.DrawImage(this.stamp.GetMetafile(), 0, 0);
+                        }
+                        reference.ReleaseHdc(hdc);
                     }
                 }
                 else

@@ -136,6 +136,21 @@ namespace ClickStamper
 		#endregion
 
 
+		/// <summary>
+		/// サイズに合わせた描画用のメタファイルを作る
+		/// </summary>
+		/// <returns>空のメタファイル</returns>
+		protected Metafile CreateMetafile()
+		{
+			using (Graphics reference = new System.Windows.Forms.Control().CreateGraphics())
+			{
+				IntPtr hdc = reference.GetHdc();
+				Metafile metafile = new Metafile(new System.IO.MemoryStream(), hdc, new Rectangle(0, 0, size.Width, size.Height), MetafileFrameUnit.Pixel);
+				reference.ReleaseHdc(hdc);
+				return metafile;
+			}
+		}
+
 		public abstract void Refresh();
 		public abstract void DrawBitmap(ref Bitmap bmp, double scale, Color backColor);
 		public abstract System.Drawing.Imaging.Metafile GetMetafile();
