@@ -1,4 +1,8 @@
-# Sourced by start.sh and test.sh: gives Mono an X display, starting Xvfb :99 when DISPLAY is unset.
+# Sourced by start.sh and test.sh (with $here set to the checkout): builds the Mono stand-in in
+# stubs/ and points MONO_CONFIG at it, and gives Mono an X display, starting Xvfb :99 when
+# DISPLAY is unset.
+bash "$here/stubs/build.sh"
+export MONO_CONFIG="$here/stubs/out/config"
 if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:99
     if [ ! -e /tmp/.X11-unix/X99 ]; then
