@@ -253,7 +253,7 @@ namespace ClickStamper
 
                     case StartupBehavior.OpenLastFile:
 
-                        if (Settings.Instance.RecentFiles.Length != 0)
+                        if (Settings.Instance.RecentFiles[0] != null)
                         {
                             this.OpenRecentFile(Settings.Instance.RecentFiles[0]);
                         }
@@ -1549,13 +1549,19 @@ namespace ClickStamper
         {
             if (Settings.Instance.UseLog)
             {
-                if (!Directory.Exists(Settings.Instance.LogFolder))
+                string logFolder = Settings.Instance.LogFolder;
+                if (Settings.Instance.LogFolderIsFileFolder)
+                {
+                    logFolder = this.fileFullName == "" ? null : Path.GetDirectoryName(this.fileFullName);
+                }
+
+                if (!Directory.Exists(logFolder))
                 {
                     MessageBox.Show("ログフォルダーにアクセスできません。", Application.ProductName);
                     return;
                 }
 
-                string path = Path.Combine(Settings.Instance.LogFolder, Path.GetFileName(this.fileFullName) + "_Log.txt");
+                string path = Path.Combine(logFolder, Path.GetFileName(this.fileFullName) + "_Log.txt");
                 string text = this.toolStripComboBoxLogMemo.Text;
                 switch (this.stampType)
                 {
