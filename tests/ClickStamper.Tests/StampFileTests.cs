@@ -1,46 +1,30 @@
-using System;
+using System.Drawing;
 using System.IO;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ClickStamper.Tests
 {
-    public class StampFileTests : IDisposable
+    public class StampFileTests : TestBase
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-
-        public StampFileTests()
-        {
-            Directory.CreateDirectory(folder);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(folder, true);
-        }
-
         [Fact]
         public void DateStampSavedAndLoadedKeepsFieldsAndCrlf()
         {
-            var stamp = new DateStamp
+            string path = SaveDateStamp("a.csdate", s =>
             {
-                TopText = "上段1\n上段2",
-                MiddleText = "中段",
-                BottomText = "下段1\r\n下段2",
-                IsToday = false,
-                DateStyle = "yyyy/MM/dd",
-                Locale = Locale.EnglishUnitedStates,
-                SplitRatio = 0.4f,
-                UseID = true,
-                StampID = "AB-CD",
-                Color = "#0000FF",
-                FrameWidth = 3,
-                Size = new System.Drawing.Size(120, 120),
-            };
-            string path = Path.Combine(folder, "a.csdate");
+                s.TopText = "上段1\n上段2";
+                s.MiddleText = "中段";
+                s.BottomText = "下段1\r\n下段2";
+                s.IsToday = false;
+                s.DateStyle = "yyyy/MM/dd";
+                s.Locale = Locale.EnglishUnitedStates;
+                s.SplitRatio = 0.4f;
+                s.UseID = true;
+                s.StampID = "AB-CD";
+                s.Color = "#0000FF";
+                s.FrameWidth = 3;
+                s.Size = new Size(120, 120);
+            });
 
-            stamp.Save(path);
             DateStamp loaded = DateStamp.Load(path);
 
             Assert.Equal("上段1\r\n上段2", loaded.TopText);
@@ -66,9 +50,9 @@ namespace ClickStamper.Tests
                 FrameType = FrameType.Circle,
                 Orientation = Orientation.Vertical,
                 CornerR = 4,
-                Size = new System.Drawing.Size(100, 60),
+                Size = new Size(100, 60),
             };
-            string path = Path.Combine(folder, "a.csgen");
+            string path = PathOf("a.csgen");
 
             stamp.Save(path);
             GeneralStamp loaded = GeneralStamp.Load(path);
@@ -77,7 +61,7 @@ namespace ClickStamper.Tests
             Assert.Equal(FrameType.Circle, loaded.FrameType);
             Assert.Equal(Orientation.Vertical, loaded.Orientation);
             Assert.Equal(4, loaded.CornerR);
-            Assert.Equal(new System.Drawing.Size(100, 60), loaded.Size);
+            Assert.Equal(new Size(100, 60), loaded.Size);
             Assert.Contains("<FrameType>Circle</FrameType>", File.ReadAllText(path));
         }
     }
