@@ -4,4 +4,4 @@ set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 . "$here/env.sh"
 dotnet build "$here/src/ClickStamper.csproj" -nologo -v q >/dev/null
-exec mono "$here/src/bin/Debug/net48/ClickStamper.exe" "$@"
+mono "$here/src/bin/Debug/net48/ClickStamper.exe" "$@"

@@ -3,4 +3,4 @@
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 . "$here/env.sh"
-exec dotnet test "$here/tests/ClickStamper.Tests" -nologo "$@"
+dotnet test "$here/tests/ClickStamper.Tests" -nologo "$@"
