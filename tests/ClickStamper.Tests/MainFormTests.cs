@@ -19,8 +19,7 @@ namespace ClickStamper.Tests
         private static void Drop(Control target, string path)
         {
             var data = new DataObject(DataFormats.FileDrop, new[] { path });
-            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(target, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All) });
+            Raise(target, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
         }
 
         [Fact]

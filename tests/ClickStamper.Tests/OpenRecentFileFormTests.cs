@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,8 +19,7 @@ namespace ClickStamper.Tests
         {
             OpenRecentFileForm form = ShowWithTwoFiles();
 
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { new KeyPressEventArgs('2') });
+            Raise(form, "OnKeyPress", new KeyPressEventArgs('2'));
 
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal(1, form.SelectedIndex);
@@ -31,8 +29,7 @@ namespace ClickStamper.Tests
         {
             int x = (int)((index % 3 + 0.5) * box.Width / 3);
             int y = (int)((2 - index / 3 + 0.5) * box.Height / 3);
-            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            Raise(box, handler, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         [Fact]

@@ -72,6 +72,14 @@ namespace ClickStamper.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>
+        /// Calls the control's protected On... method, as a window message would.
+        /// </summary>
+        protected static void Raise(Control target, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
+        }
+
         protected string SaveDateStamp(string name, Action<DateStamp> set = null)
         {
             var stamp = new DateStamp { TopText = "上", BottomText = "下" };
