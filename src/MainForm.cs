@@ -2272,6 +2272,7 @@ namespace ClickStamper
 
                 this.TopMost = Settings.Instance.TopMost;
                 this.notifyIcon1.Visible = Settings.Instance.UsesNotificationArea;
+                this.autoFixingToolStripMenuItem.Checked = Settings.Instance.AutoFixing;
 
                 this.SetToolStripItemView();
 

@@ -314,6 +314,7 @@ namespace ClickStamper.Tests
             var seen = Answering(() => Click(form, "settingsToolStripMenuItem"), dialog =>
             {
                 Field<CheckBox>(dialog, "checkBoxMainFormTopMost").Checked = true;
+                Field<CheckBox>(dialog, "checkBoxAutoFixing").Checked = true;
                 Field<ComboBox>(dialog, "comboBoxStartupBehavior").SelectedIndex = 2;
                 Field<ComboBox>(dialog, "comboBoxCopyToClipboardImageType").SelectedIndex = 1;
                 Field<CheckBox>(dialog, "checkBoxUseLog").Checked = true;
@@ -323,6 +324,7 @@ namespace ClickStamper.Tests
 
             Assert.Equal(new[] { "設定" }, seen);
             Assert.True(form.TopMost && Settings.Instance.TopMost);
+            Assert.True(Settings.Instance.AutoFixing && Field<ToolStripMenuItem>(form, "autoFixingToolStripMenuItem").Checked);
             Assert.Equal(StartupBehavior.OpenLastFile, Settings.Instance.StartupBehavior);
             Assert.Equal(ImageType.PNG, Settings.Instance.CopyToClipboardImageType);
             Assert.True(Settings.Instance.UseLog);
