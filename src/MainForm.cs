@@ -327,6 +327,11 @@ namespace ClickStamper
 
             e.DrawBackground();
 
+            if (index >= this.toolStripComboBoxLogMemo.Items.Count || index >= this.exeIconList.Count)
+            {
+                return;
+            }
+
             if (this.exeIconList[index] != null)
             {
                 e.Graphics.DrawIcon(this.exeIconList[index], 0, e.Bounds.Y);
@@ -585,6 +590,7 @@ namespace ClickStamper
 
             this.toolStripComboBoxLogMemo.Items.Clear();
             this.toolStripComboBoxLogMemo.Visible = true;
+            this.exeIconList.ForEach(icon => icon?.Dispose());
             this.exeIconList = new List<Icon>();
 
             Task.Run(new Action(() =>
@@ -1133,6 +1139,7 @@ namespace ClickStamper
                 if (value > 0)
                 {
                     this.stamp.Resolution = value;
+                    this.SetChange();
                 }
                 else
                 {
@@ -2202,7 +2209,8 @@ namespace ClickStamper
 
             if (sfi.hIcon != IntPtr.Zero)
             {
-                icon = Icon.FromHandle(sfi.hIcon);
+                icon = (Icon)Icon.FromHandle(sfi.hIcon).Clone();
+                NativeMethods.DestroyIcon(sfi.hIcon);
             }
 
             return icon;

@@ -598,11 +598,13 @@ namespace ClickStamper
         private void pictureBoxRecentFiles_MouseMove(object sender, MouseEventArgs e)
         {
             // Column plus three times the flipped row; with 194.7×170 cells, a point at (250, 50)
-            // is column 1, row 0, giving 1 + 2 × 3 = 7. Points below the third row give a negative
-            // index and are dropped by the check that follows.
-            int mouseOn = (int)(e.X / cellWidth) + ((2 - (int)(e.Y / cellHeight)) * 3);
+            // is column 1, row 0, giving 1 + 2 × 3 = 7. Points beside the grid give a column
+            // outside 0–2 and points below the third row a negative index; the check that follows
+            // drops both.
+            int column = (int)(e.X / cellWidth);
+            int mouseOn = column + ((2 - (int)(e.Y / cellHeight)) * 3);
 
-            if (mouseOn < 0 || mouseOn >= Settings.Instance.RecentFiles.Length)
+            if (column < 0 || column > 2 || mouseOn < 0 || mouseOn >= Settings.Instance.RecentFiles.Length)
             {
                 return;
             }

@@ -147,8 +147,9 @@ namespace ClickStamper.Tests
             MainForm form = Show();
             Stamp stamp = Field<Stamp>(form, "stamp");
 
-            Field<NumericUpDown>(form, "numericUpDownFrameWidth").Value = 5;
             Field<ComboBox>(form, "comboBoxResolution").Text = "300";
+            Assert.Contains("*", form.Text);
+            Field<NumericUpDown>(form, "numericUpDownFrameWidth").Value = 5;
             Assert.Single(Answering(() => Field<ComboBox>(form, "comboBoxResolution").Text = "0"));
 
             Assert.Equal(5, stamp.FrameWidth);
@@ -200,7 +201,12 @@ namespace ClickStamper.Tests
             MainForm form = Show(path);
             DateStamp stamp = Field<DateStamp>(form, "dateStamp");
             string id = stamp.StampID;
-            Field<ToolStripComboBox>(form, "toolStripComboBoxLogMemo").Text = "メモ";
+            ComboBox memo = Field<ToolStripComboBox>(form, "toolStripComboBoxLogMemo").ComboBox;
+            using (Graphics g = memo.CreateGraphics())
+            {
+                Raise(memo, "OnDrawItem", new DrawItemEventArgs(g, memo.Font, memo.ClientRectangle, -1, DrawItemState.None));
+            }
+            memo.Text = "メモ";
 
             Click(form, "toolStripButtonCopyToClipboard");
 

@@ -41,6 +41,8 @@ namespace ClickStamper.Tests
 
             Mouse(box, "OnMouseMove", 0);
             Mouse(box, "OnMouseDown", 0);
+            Raise(box, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, box.Width + 5, box.Height - 5, 0));
+            Assert.Equal(0, form.SelectedIndex);
             Mouse(box, "OnMouseMove", 1);
             Mouse(box, "OnMouseUp", 1);
 

@@ -77,7 +77,7 @@ namespace ClickStamper.Tests
         /// </summary>
         protected static void Raise(Control target, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
         }
 
         protected string SaveDateStamp(string name, Action<DateStamp> set = null)
