@@ -15,10 +15,12 @@ namespace ClickStamper
 
         private static string GetCacheFileName(string fileName)
         {
-            var sha1 = System.Security.Cryptography.SHA1.Create();
-            var result = BitConverter.ToString(sha1.ComputeHash(System.Text.Encoding.UTF8.GetBytes(fileName))).Replace("-", "");
+            using (var sha1 = System.Security.Cryptography.SHA1.Create())
+            {
+                var result = BitConverter.ToString(sha1.ComputeHash(System.Text.Encoding.UTF8.GetBytes(fileName))).Replace("-", "");
 
-            return Path.Combine(GetCacheDirectory(), result);
+                return Path.Combine(GetCacheDirectory(), result);
+            }
         }
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage(

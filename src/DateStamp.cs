@@ -155,8 +155,10 @@ namespace ClickStamper
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-                Pen pen1 = new Pen(color, frameWidth);
-                Pen pen2 = new Pen(color, splitterWidth);
+                using Pen pen1 = new Pen(color, frameWidth);
+                using Pen pen2 = new Pen(color, splitterWidth);
+                using SolidBrush brush = new SolidBrush(color);
+                using StringFormat sFormat = new StringFormat();
 
                 float mr = diameter - frameWidth;
 
@@ -176,7 +178,7 @@ namespace ClickStamper
 
                 if (MiddleText != "")
                 {
-                    GraphicsPath path = new GraphicsPath();
+                    using GraphicsPath path = new GraphicsPath();
 
                     path.AddString(
                         MiddleText,
@@ -184,7 +186,7 @@ namespace ClickStamper
                         (int)middleFont.Style,
                         100,
                         new Point(0, 0),
-                        new StringFormat());
+                        sFormat);
 
                     RectangleF srcPlg2 = path.GetBounds();
 
@@ -217,17 +219,18 @@ namespace ClickStamper
                         float dstH2 = srcPlg2.Height * zoomRatio2;
                         float dstW2 = srcPlg2.Width * zoomRatio2;
 
-                        g.Transform = new Matrix(
+                        using Matrix matrix2 = new Matrix(
                             srcPlg2,
                             GetPlgpts(
                                 (diameter - dstW2) / 2,
                                 ((diameter - xMax) + yMax2 - dstH2) / 2,
                                 dstW2,
                                 dstH2));
+                        g.Transform = matrix2;
 
-                        g.FillPath(new SolidBrush(color), path);
+                        g.FillPath(brush, path);
 
-                        GraphicsPath path2 = new GraphicsPath();
+                        using GraphicsPath path2 = new GraphicsPath();
 
                         if (StampID != null && StampID != "")
                         {
@@ -237,7 +240,7 @@ namespace ClickStamper
                                 (int)middleFont.Style,
                                 100,
                                 new Point(0, 0),
-                                new StringFormat());
+                                sFormat);
 
                             RectangleF srcPlg3 = path2.GetBounds();
 
@@ -258,15 +261,16 @@ namespace ClickStamper
                                 float dstH3 = srcPlg3.Height * zoomRatio3;
                                 float dstW3 = srcPlg3.Width * zoomRatio3;
 
-                                g.Transform = new Matrix(
+                                using Matrix matrix3 = new Matrix(
                                     srcPlg3,
                                     GetPlgpts(
                                         (diameter - dstW3) / 2,
                                         ((diameter + xMax) - yMax3 - dstH3) / 2,
                                         dstW3,
                                         dstH3));
+                                g.Transform = matrix3;
 
-                                g.FillPath(new SolidBrush(color), path2);
+                                g.FillPath(brush, path2);
                             }
                         }
                     }
@@ -279,7 +283,7 @@ namespace ClickStamper
                 {
                     if (aryTopText[i] != "")
                     {
-                        GraphicsPath path = new GraphicsPath();
+                        using GraphicsPath path = new GraphicsPath();
 
                         path.AddString(
                             aryTopText[i],
@@ -287,7 +291,7 @@ namespace ClickStamper
                             (int)font.Style,
                             100,
                             new Point(0, 0),
-                            new StringFormat());
+                            sFormat);
 
                         RectangleF srcPlg1 = path.GetBounds();
                         SpaceTransformH(ref srcPlg1, aryTopText[i]);
@@ -306,11 +310,12 @@ namespace ClickStamper
 
                                 if (dstH > 0 && dstW > 0)
                                 {
-                                    g.Transform = new Matrix(
+                                    using Matrix matrix1 = new Matrix(
                                         srcPlg1,
                                         GetPlgpts((diameter - dstW) / 2, ((diameter - yPos1) / 2) - dstH, dstW, dstH));
+                                    g.Transform = matrix1;
 
-                                    g.FillPath(new SolidBrush(color), path);
+                                    g.FillPath(brush, path);
 
                                     yPos1 += (dstH + margin) * 2;
                                 }
@@ -326,7 +331,7 @@ namespace ClickStamper
                 {
                     if (aryBottomText[i] != "")
                     {
-                        GraphicsPath path = new GraphicsPath();
+                        using GraphicsPath path = new GraphicsPath();
 
                         path.AddString(
                             aryBottomText[i],
@@ -334,7 +339,7 @@ namespace ClickStamper
                             (int)font.Style,
                             100,
                             new Point(0, 0),
-                            new StringFormat());
+                            sFormat);
 
                         RectangleF srcPlg1 = path.GetBounds();
                         SpaceTransformH(ref srcPlg1, aryBottomText[i]);
@@ -353,11 +358,12 @@ namespace ClickStamper
 
                                 if (dstH > 0 && dstW > 0)
                                 {
-                                    g.Transform = new Matrix(
+                                    using Matrix matrix1 = new Matrix(
                                         srcPlg1,
                                         GetPlgpts((diameter - dstW) / 2, (diameter + yPos2) / 2, dstW, dstH));
+                                    g.Transform = matrix1;
 
-                                    g.FillPath(new SolidBrush(color), path);
+                                    g.FillPath(brush, path);
 
                                     yPos2 += (dstH + margin) * 2;
                                 }

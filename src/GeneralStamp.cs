@@ -75,9 +75,10 @@ namespace ClickStamper
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-                Pen pen1 = new Pen(color, frameWidth);
-                Pen pen2 = new Pen(color, splitterWidth);
-                StringFormat sFormat = new StringFormat();
+                using Pen pen1 = new Pen(color, frameWidth);
+                using Pen pen2 = new Pen(color, splitterWidth);
+                using SolidBrush brush = new SolidBrush(color);
+                using StringFormat sFormat = new StringFormat();
 
                 string[] textLine = textBody.Replace("\r\n", "\n").Split('\n');
                 int count = textLine.Length;
@@ -101,7 +102,7 @@ namespace ClickStamper
                         {
                             if (r > 0)
                             {
-                                GraphicsPath path = new GraphicsPath();
+                                using GraphicsPath path = new GraphicsPath();
                                 path.AddArc(w - (r * 2) - (frameWidth / 2), h - (r * 2) - (frameWidth / 2), r * 2, r * 2, 0, 90);
                                 path.AddArc(frameWidth / 2, h - (r * 2) - (frameWidth / 2), r * 2, r * 2, 90, 90);
                                 path.AddArc(frameWidth / 2, frameWidth / 2, r * 2, r * 2, 180, 90);
@@ -297,7 +298,7 @@ namespace ClickStamper
                             }
                         }
 
-                        GraphicsPath path = new GraphicsPath();
+                        using GraphicsPath path = new GraphicsPath();
                         path.AddString(textLine[i], font.FontFamily, (int)font.Style, 100, new Point(0, 0), sFormat);
 
                         RectangleF srcPlg = path.GetBounds();
@@ -340,14 +341,16 @@ namespace ClickStamper
 
                             if (orientation == Orientation.Horizontal)
                             {
-                                g.Transform = new Matrix(srcPlg, GetPlgpts((w - dstW) * 0.5F, dy[i] + (cellSize * 0.5F) - (dstH * 0.5F), dstW, dstH));
+                                using Matrix matrix = new Matrix(srcPlg, GetPlgpts((w - dstW) * 0.5F, dy[i] + (cellSize * 0.5F) - (dstH * 0.5F), dstW, dstH));
+                                g.Transform = matrix;
                             }
                             else
                             {
-                                g.Transform = new Matrix(srcPlg, GetPlgpts(dx[i] - (cellSize * 0.5F) - (dstW * 0.5F), (h - dstH) * 0.5F, dstW, dstH));
+                                using Matrix matrix = new Matrix(srcPlg, GetPlgpts(dx[i] - (cellSize * 0.5F) - (dstW * 0.5F), (h - dstH) * 0.5F, dstW, dstH));
+                                g.Transform = matrix;
                             }
 
-                            g.FillPath(new SolidBrush(color), path);
+                            g.FillPath(brush, path);
                         }
                     }
                 }

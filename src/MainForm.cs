@@ -337,7 +337,10 @@ namespace ClickStamper
                 e.Graphics.DrawIcon(this.exeIconList[index], 0, e.Bounds.Y);
             }
 
-            e.Graphics.DrawString(this.toolStripComboBoxLogMemo.Items[index].ToString(), e.Font, new SolidBrush(e.ForeColor), new PointF(e.Bounds.X + 20, e.Bounds.Y));
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+            {
+                e.Graphics.DrawString(this.toolStripComboBoxLogMemo.Items[index].ToString(), e.Font, brush, new PointF(e.Bounds.X + 20, e.Bounds.Y));
+            }
         }
 
         #endregion
@@ -1291,6 +1294,10 @@ namespace ClickStamper
                 bResult = SetClipboardData(14 /* CF_ENHMETAFILE */, hEmfClip).Equals(hEmfClip);
                 CloseClipboard();
             }
+            if (!bResult && !hEmfClip.Equals(new IntPtr(0)))
+            {
+                DeleteEnhMetaFile(hEmfClip);
+            }
             DeleteEnhMetaFile(hEmf);
 
             return bResult;
@@ -1312,6 +1319,7 @@ namespace ClickStamper
             switch (Settings.Instance.CopyToClipboardImageType)
             {
                 case ImageType.EMF:
+                    bmp.Dispose();
                     PutEnhMetafileOnClipboard(this.Handle, this.stamp.GetMetafile());
                     break;
 
@@ -1319,6 +1327,7 @@ namespace ClickStamper
                     this.stamp.DrawBitmap(ref bmp, 1, Color.Empty);
                     MemoryStream memory = new MemoryStream();
                     bmp.Save(memory, ImageFormat.Png);
+                    bmp.Dispose();
                     DataObject data = new DataObject();
                     //ここで「PNG」という文字列を使用
                     data.SetData("PNG", false, memory);
@@ -1408,6 +1417,8 @@ namespace ClickStamper
                             bmp.Save(dialog.FileName, ImageFormat.Bmp);
                             break;
                     }
+
+                    bmp.Dispose();
                 }
             }
         }
@@ -1839,6 +1850,8 @@ namespace ClickStamper
                 RegistryKey commandlineKey = verbKey.CreateSubKey("command");
                 commandlineKey.SetValue("", commandline);
                 commandlineKey.Close();
+                verbKey.Close();
+                fileTypeKey.Close();
 
                 RegistryKey iconKey = Registry.ClassesRoot.CreateSubKey(fileType + @"\DefaultIcon");
                 iconKey.SetValue("", iconFileFullName + "," + iconIndex.ToString());
@@ -2178,8 +2191,10 @@ namespace ClickStamper
         {
             if (this.hasInitialized && this.pictureBoxStamp.Width > 0 && this.pictureBoxStamp.Height > 0)
             {
+                Bitmap oldBmp = this.bmp;
                 this.bmp = new Bitmap(this.pictureBoxStamp.Width, this.pictureBoxStamp.Height);
                 this.pictureBoxStamp.Image = this.bmp;
+                oldBmp.Dispose();
                 this.ReDraw();
             }
         }

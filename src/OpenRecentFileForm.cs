@@ -136,6 +136,7 @@ namespace ClickStamper
                     //PictureBoxの大きさでBitmapを作成
                     bmp.Dispose();
                     bmpCell.Dispose();
+                    bmpMoving.Dispose();
                     bmp = new Bitmap(pictureBoxRecentFiles.Width, pictureBoxRecentFiles.Height);
                     bmpCell = new Bitmap(pictureBoxRecentFiles.Width, pictureBoxRecentFiles.Height);
                     bmpMoving = new Bitmap(pictureBoxRecentFiles.Width, pictureBoxRecentFiles.Height);
@@ -169,12 +170,14 @@ namespace ClickStamper
             {
                 if (n == selectedIndex)
                 {
-                    DrawMainHighlight(n % 3, 2 - (n / 3), new SolidBrush(SystemColors.Highlight));
+                    using SolidBrush brush = new SolidBrush(SystemColors.Highlight);
+                    DrawMainHighlight(n % 3, 2 - (n / 3), brush);
                 }
                 else if (n == mouseDownIndex
                     && (Control.MouseButtons & MouseButtons.Left) == MouseButtons.Left)
                 {
-                    DrawMainHighlight(n % 3, 2 - (n / 3), new SolidBrush(Color.LightGray));
+                    using SolidBrush brush = new SolidBrush(Color.LightGray);
+                    DrawMainHighlight(n % 3, 2 - (n / 3), brush);
                 }
             }
 
@@ -207,7 +210,7 @@ namespace ClickStamper
                     }
                     // The label starts with n + 1, the digit key that selects the cell; index 0
                     // holding Invoice.csgen reads "1 Invoice".
-                    DrawName(string.Format("{0} {1}", n + 1, Path.GetFileNameWithoutExtension(Settings.Instance.RecentFiles[n])), n % 3, 2 - (n / 3), new SolidBrush(Color.Black));
+                    DrawName(string.Format("{0} {1}", n + 1, Path.GetFileNameWithoutExtension(Settings.Instance.RecentFiles[n])), n % 3, 2 - (n / 3), Brushes.Black);
                 }
             }
         }
@@ -284,7 +287,7 @@ namespace ClickStamper
         {
             // Two vertical and two horizontal lines at one and two thirds of the bitmap split it
             // into the 3×3 cells.
-            Pen pen = new Pen(Color.LightGray, 1);
+            using Pen pen = new Pen(Color.LightGray, 1);
 
             using (Graphics g = Graphics.FromImage(bmpCell))
             {
@@ -332,12 +335,14 @@ namespace ClickStamper
 
                 //枠の高さに合わせて拡大縮小
                 fontSizeF *= maxHeight / g.MeasureString(maxName, font).Height;
+                font.Dispose();
                 font = new Font("MS UI Gothic", fontSizeF, FontStyle.Regular);
                 sizeF = g.MeasureString(maxName, font);
 
                 // Centred horizontally in its column and placed NAME_MARGIN_VERTICAL below the top
                 // of the 25-unit strip at the bottom of the cell.
                 g.DrawString(maxName, font, brush, new PointF((cellWidth - sizeF.Width) / 2 + cellWidth * offsetX, cellHeight * (offsetY + 1) - NAME_HEIGHT + NAME_MARGIN_VERTICAL));
+                font.Dispose();
             }
         }
 
@@ -425,7 +430,7 @@ namespace ClickStamper
                 // dragged stamp shows, half see-through, and a cleared overlay adds nothing.
                 var matix = new System.Drawing.Imaging.ColorMatrix { Matrix00 = 1, Matrix11 = 1, Matrix22 = 1, Matrix33 = 0.5F, Matrix44 = 1 };
 
-                var att = new System.Drawing.Imaging.ImageAttributes();
+                using var att = new System.Drawing.Imaging.ImageAttributes();
                 att.SetColorMatrix(matix);
 
                 bmpMoving.MakeTransparent(Color.White);
@@ -443,7 +448,7 @@ namespace ClickStamper
 
             using (Graphics g = Graphics.FromImage(bmp))
             {
-                Pen pen = new Pen(brush) { Width = weight };
+                using Pen pen = new Pen(brush) { Width = weight };
                 g.DrawRectangle(pen, cellWidth * offsetX + weight / 2, cellHeight * offsetY + weight / 2, cellWidth - weight, cellHeight - weight);
             }
         }
@@ -535,6 +540,8 @@ namespace ClickStamper
             mouseDownX = e.X;
             mouseDownY = e.Y;
             mouseDownIndex = selectedIndex;
+            bmpMovingStamp?.Dispose();
+            bmpMovingStamp = null;
 
             Stamp stamp;
             if (SetStamp(mouseDownIndex, out stamp))
@@ -633,7 +640,7 @@ namespace ClickStamper
 
         private void addItemToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
+            using OpenFileDialog ofd = new OpenFileDialog();
             ofd.FileName = "";
             //[ファイルの種類]ボックスに表示される選択肢を指定する
             ofd.Filter = "スタンプファイル|*.csdate;*.csgen";

@@ -142,7 +142,8 @@ namespace ClickStamper
 		/// <returns>空のメタファイル</returns>
 		protected Metafile CreateMetafile()
 		{
-			using (Graphics reference = new System.Windows.Forms.Control().CreateGraphics())
+			using (System.Windows.Forms.Control control = new System.Windows.Forms.Control())
+			using (Graphics reference = control.CreateGraphics())
 			{
 				IntPtr hdc = reference.GetHdc();
 				Metafile metafile = new Metafile(new System.IO.MemoryStream(), hdc, new Rectangle(0, 0, size.Width, size.Height), MetafileFrameUnit.Pixel);
