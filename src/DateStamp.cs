@@ -168,7 +168,7 @@ namespace ClickStamper
                 }
 
                 float w = mr * SplitRatio;
-                float x = (float)Math.Sqrt((double)((mr * mr) - (w * w)));
+                float x = (float)Math.Sqrt((mr * mr) - (w * w));
 
                 if (splitterWidth > 0)
                 {
@@ -298,14 +298,14 @@ namespace ClickStamper
 
                         if (!(srcPlg1.IsEmpty))
                         {
-                            float ab = 1 + ((srcPlg1.Width / (2 * srcPlg1.Height)) * (srcPlg1.Width / (2 * srcPlg1.Height)));
-                            float ac = yPos1;
-                            float ad = ((yPos1 * yPos1) - ((mr - frameWidth - (margin * 2)) * (mr - frameWidth - (margin * 2)))) / 4;
-                            float ae = (ac * ac) - (4 * ab * ad);
+                            float a = 1 + ((srcPlg1.Width / (2 * srcPlg1.Height)) * (srcPlg1.Width / (2 * srcPlg1.Height)));
+                            float b = yPos1;
+                            float c = ((yPos1 * yPos1) - ((mr - frameWidth - (margin * 2)) * (mr - frameWidth - (margin * 2)))) / 4;
+                            float discriminant = (b * b) - (4 * a * c);
 
-                            if (ae >= 0)
+                            if (discriminant >= 0)
                             {
-                                float dstH = (-ac + (float)Math.Sqrt((double)ae)) / (2 * ab);
+                                float dstH = (-b + (float)Math.Sqrt(discriminant)) / (2 * a);
                                 float dstW = dstH * srcPlg1.Width / srcPlg1.Height;
 
                                 if (dstH > 0 && dstW > 0)
@@ -346,14 +346,14 @@ namespace ClickStamper
 
                         if (!(srcPlg1.IsEmpty))
                         {
-                            float ab = 1 + ((srcPlg1.Width / (2 * srcPlg1.Height)) * (srcPlg1.Width / (2 * srcPlg1.Height)));
-                            float ac = yPos2;
-                            float ad = ((yPos2 * yPos2) - ((mr - frameWidth - (margin * 2)) * (mr - frameWidth - (margin * 2)))) / 4;
-                            float ae = (ac * ac) - (4 * ab * ad);
+                            float a = 1 + ((srcPlg1.Width / (2 * srcPlg1.Height)) * (srcPlg1.Width / (2 * srcPlg1.Height)));
+                            float b = yPos2;
+                            float c = ((yPos2 * yPos2) - ((mr - frameWidth - (margin * 2)) * (mr - frameWidth - (margin * 2)))) / 4;
+                            float discriminant = (b * b) - (4 * a * c);
 
-                            if (ae >= 0)
+                            if (discriminant >= 0)
                             {
-                                float dstH = (-ac + (float)Math.Sqrt((double)((ac * ac) - (4 * ab * ad)))) / (2 * ab);
+                                float dstH = (-b + (float)Math.Sqrt(discriminant)) / (2 * a);
                                 float dstW = dstH * srcPlg1.Width / srcPlg1.Height;
 
                                 if (dstH > 0 && dstW > 0)
