@@ -146,7 +146,7 @@ namespace ClickStamper
                         case FrameType.Circle:
                             for (int i = 1; i < count; i++)
                             {
-                                dy[i] = (h / 2) + (yMax * (((float)i / (float)count) - 0.5F));
+                                dy[i] = (h / 2) + (yMax * (((float)i / count) - 0.5F));
                                 dx[i] = CircleCutLength(wMax, (float)((Math.Sqrt(2) / 2) * (1 - (2F * i / count))));
                             }
 
@@ -155,9 +155,9 @@ namespace ClickStamper
                         default:
                             for (int i = 1; i < count; i++)
                             {
-                                dy[i] = (h / 2) + (yMax * (((float)i / (float)count) - 0.5F));
+                                dy[i] = (h / 2) + (yMax * (((float)i / count) - 0.5F));
 
-                                float yAdj = Math.Abs(yMax * (((float)i / (float)count) - 0.5F)) - ((hMax * 0.5F) - r);
+                                float yAdj = Math.Abs(yMax * (((float)i / count) - 0.5F)) - ((hMax * 0.5F) - r);
                                 if (yAdj > 0)
                                 {
                                     dx[i] = (float)Math.Sqrt((r * r) - (yAdj * yAdj)) * 2 + wMax - (r * 2);
@@ -196,7 +196,7 @@ namespace ClickStamper
                             {
                                 dx[i] = (w / 2) + (xMax * ((float)-i / count + 0.5F));
 
-                                float xAdj = Math.Abs(xMax * (((float)i / (float)count) - 0.5F)) - ((wMax * 0.5F) - r);
+                                float xAdj = Math.Abs(xMax * (((float)i / count) - 0.5F)) - ((wMax * 0.5F) - r);
 
                                 if (xAdj > 0)
                                 {
