@@ -539,7 +539,7 @@ namespace ClickStamper
                     this.comboBoxLocale.SelectedIndex = (int)this.dateStamp.Locale;
                     this.checkBoxUseID.Checked = this.dateStamp.UseID;
 
-                    this.numericUpDownDiameter.Value = (decimal)this.dateStamp.Size.Width;
+                    this.numericUpDownDiameter.Value = this.dateStamp.Size.Width;
                     this.numericUpDownSplitRatio.Value = (decimal)this.dateStamp.SplitRatio;
 
                     this.SetDate();
@@ -566,8 +566,8 @@ namespace ClickStamper
                             this.radioButtonHorizontal.Checked = true;
                             break;
                     }
-                    this.numericUpDownWidth.Value = (decimal)this.generalStamp.Size.Width;
-                    this.numericUpDownHeight.Value = (decimal)this.generalStamp.Size.Height;
+                    this.numericUpDownWidth.Value = this.generalStamp.Size.Width;
+                    this.numericUpDownHeight.Value = this.generalStamp.Size.Height;
                     this.numericUpDownCornerR.Value = (decimal)this.generalStamp.CornerR;
                     break;
             }
@@ -1283,18 +1283,18 @@ namespace ClickStamper
             bool bResult = false;
 
             IntPtr hEmf = mf.GetHenhmetafile();
-            if (hEmf.Equals(new IntPtr(0)))
+            if (hEmf.Equals(IntPtr.Zero))
             {
                 return bResult;
             }
 
-            IntPtr hEmfClip = CopyEnhMetaFile(hEmf, new IntPtr(0));
-            if (!hEmfClip.Equals(new IntPtr(0)) && OpenClipboard(hWnd) && EmptyClipboard())
+            IntPtr hEmfClip = CopyEnhMetaFile(hEmf, IntPtr.Zero);
+            if (!hEmfClip.Equals(IntPtr.Zero) && OpenClipboard(hWnd) && EmptyClipboard())
             {
                 bResult = SetClipboardData(14 /* CF_ENHMETAFILE */, hEmfClip).Equals(hEmfClip);
                 CloseClipboard();
             }
-            if (!bResult && !hEmfClip.Equals(new IntPtr(0)))
+            if (!bResult && !hEmfClip.Equals(IntPtr.Zero))
             {
                 DeleteEnhMetaFile(hEmfClip);
             }
