@@ -428,10 +428,10 @@ namespace ClickStamper
             {
                 // Matrix33 = 0.5 halves alpha, and white is made transparent first, so only the
                 // dragged stamp shows, half see-through, and a cleared overlay adds nothing.
-                var matix = new System.Drawing.Imaging.ColorMatrix { Matrix00 = 1, Matrix11 = 1, Matrix22 = 1, Matrix33 = 0.5F, Matrix44 = 1 };
+                var colorMatrix = new System.Drawing.Imaging.ColorMatrix { Matrix00 = 1, Matrix11 = 1, Matrix22 = 1, Matrix33 = 0.5F, Matrix44 = 1 };
 
                 using var att = new System.Drawing.Imaging.ImageAttributes();
-                att.SetColorMatrix(matix);
+                att.SetColorMatrix(colorMatrix);
 
                 bmpMoving.MakeTransparent(Color.White);
                 g.DrawImage(bmpMoving, new Rectangle(0, 0, bmpMoving.Width, bmpMoving.Height), 0, 0, bmpMoving.Width, bmpMoving.Height, GraphicsUnit.Pixel, att);
@@ -647,7 +647,7 @@ namespace ClickStamper
             // The filter limits the dialog to the two stamp types SetStamp can load.
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                Settings.SetRecentFile(@ofd.FileName);
+                Settings.SetRecentFile(ofd.FileName);
                 RefreshStamps();
                 ReDraw();
             }
